@@ -174,14 +174,14 @@ namespace SampleCs
 				try
 				{
 					// Int32.Parse throws on empty or non-numeric text, and sizes below 6 are
-					// thrown here too, so both land in the one catch. A value under 6 has already
-					// been written to newFontSize when the throw happens.
+					// thrown here too, so both land in the one catch, which puts newFontSize back to -1.
 					SampleFrame.newFontSize = Int32.Parse(sizeTextBox.Text);
 					if(SampleFrame.newFontSize < 6)
 						throw new Exception();
 				}
 				catch
 				{
+					SampleFrame.newFontSize = -1;
 					MessageBox.Show(this, "Invalid font size");
 					// Returning leaves the dialog open so the user can correct the size; the print
 					// and whitespace flags are not set.

@@ -59,5 +59,42 @@ namespace SampleCs.Tests
 				Assert.False(SampleFrame.removeWhitespace);
 			}
 		}
+
+		[Fact]
+		public void OKWithASizeUnder6ShowsAMessageAndKeepsNoSize()
+		{
+			using (BatchOptions form = new BatchOptions())
+			{
+				form.Show();
+				form.Controls["sizeTextBox"].Text = "4";
+				string message = null;
+				Timer timer = new Timer();
+				timer.Interval = 100;
+				timer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms)
+					{
+						if (open != form)
+						{
+							timer.Stop();
+							// Mono's message box keeps its text in this field.
+							message = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+							open.Close();
+							break;
+						}
+					}
+				};
+				timer.Start();
+				((Button)form.Controls["OKButton"]).PerformClick();
+				timer.Dispose();
+				Assert.Equal("Invalid font size", message);
+				Assert.True(form.Visible);
+				Assert.False(SampleFrame.printWhileConverting);
+				Assert.False(SampleFrame.removeWhitespace);
+				((CheckBox)form.Controls["sizeCheckBox"]).Checked = false;
+				((Button)form.Controls["OKButton"]).PerformClick();
+				Assert.Equal(-1, SampleFrame.newFontSize);
+			}
+		}
 	}
 }
