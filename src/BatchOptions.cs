@@ -190,13 +190,13 @@ namespace SampleCs
 			}
 			// Flags are only ever set to true here; the constructor supplies the false defaults.
 			if(PrintCheckBox.Checked)
-				{
-					SampleFrame.printWhileConverting = true;
-				}
+			{
+				SampleFrame.printWhileConverting = true;
+			}
 			if(whitespaceCheckBox.Checked)
 			{
 				SampleFrame.removeWhitespace = true;
-				}
+			}
 			Close();
 		}
 
